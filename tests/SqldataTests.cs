@@ -12,36 +12,22 @@ public class SqldataDatabase
     public SqldataDatabase()
     {
         string dir = AppDomain.CurrentDomain.BaseDirectory;
-        string path = Path.Combine(dir, "data.db");
-        File.Delete(path);
-        using (var connection = new SQLiteConnection("Data Source=" + path))
-        {
-            connection.Open();
-            Run(connection, File.ReadAllText(Path.Combine(dir, "schema.sql")));
-            Insert(connection, "XW_CNWord", "张", "張", "弓", "7", "11", "zhāng", "zhang1", "基本", "详细", " 火 ");
-            Insert(connection, "XW_CNWord", "'", "", "quote", "", "", "", "", "", "", "");
-            Insert(connection, "XW_八一灵动数", "24", "吉", "总论24", "释义24", "基业24", "家庭24", "健康24", "含义24", "一|二");
-            Insert(connection, "XW_三才配置", new[] { "木火土", "三才总论", "吉" }.Concat(SancaiColumns).ToArray());
-        }
+        File.Delete(Path.Combine(dir, "data.db"));
+        new SQLiteDBHelper().ExecuteDataTable(File.ReadAllText(Path.Combine(dir, "schema.sql")), null);
+        Insert("XW_CNWord", "张", "張", "弓", "7", "11", "zhāng", "zhang1", "基本", "详细", " 火 ");
+        Insert("XW_CNWord", "'", "", "quote", "", "", "", "", "", "", "");
+        Insert("XW_八一灵动数", "24", "吉", "总论24", "释义24", "基业24", "家庭24", "健康24", "含义24", "一|二");
+        Insert("XW_三才配置", new[] { "木火土", "三才总论", "吉" }.Concat(SancaiColumns).ToArray());
     }
 
     /// <summary>Columns of XW_三才配置 after 吉凶; the test rows hold each column's own name.</summary>
     public static readonly string[] SancaiColumns = { "总论", "性格", "意志", "事业", "家庭", "婚姻", "子女", "社交", "精神", "财运", "健康", "老运", "对基础运的影响", "对成功运的影响", "对人际关系的影响", "对性格的影响" };
 
-    private static void Insert(SQLiteConnection connection, string table, params string[] values)
+    private static void Insert(string table, params string[] values)
     {
         var names = values.Select((v, i) => "@p" + i).ToArray();
-        Run(connection, "insert into " + table + " values (" + string.Join(",", names) + ")",
+        new SQLiteDBHelper().ExecuteDataTable("insert into " + table + " values (" + string.Join(",", names) + ")",
             values.Select((v, i) => new SQLiteParameter(names[i], v)).ToArray());
-    }
-
-    private static void Run(SQLiteConnection connection, string sql, params SQLiteParameter[] parameters)
-    {
-        using (var command = new SQLiteCommand(sql, connection))
-        {
-            command.Parameters.AddRange(parameters);
-            command.ExecuteNonQuery();
-        }
     }
 }
 
