@@ -22,9 +22,9 @@ public class Reg
         {
             RegistryKey HKML = Registry.CurrentUser;
             RegistryKey software = HKML.OpenSubKey("SOFTWARE\\jmbbqm\\key");
-            // Throws when the subkey is missing (software is null) or the value is absent; the
-            // catch turns both into the empty result.
-            result = software.GetValue(key).ToString();
+            // Throws when the subkey is missing (software is null); the catch turns that into the
+            // empty result. An absent value reads as the empty default, so the subkey is still closed.
+            result = software.GetValue(key, "").ToString();
             software.Close();
             HKML.Close();
         }
@@ -47,6 +47,7 @@ public class Reg
             // this is the first run.
             RegistryKey software = HKML.CreateSubKey("SOFTWARE\\jmbbqm\\key");
             software.SetValue(key, keystr);
+            software.Close();
             HKML.Close();
         }
         catch (System.Security.SecurityException)
