@@ -20,13 +20,13 @@ public class Reg
         string result = "";
         try
         {
-            RegistryKey HKML = Registry.CurrentUser;
-            RegistryKey software = HKML.OpenSubKey("SOFTWARE\\jmbbqm\\key");
+            RegistryKey HKCU = Registry.CurrentUser;
+            RegistryKey software = HKCU.OpenSubKey("SOFTWARE\\jmbbqm\\key");
             // Throws when the subkey is missing (software is null); the catch turns that into the
             // empty result. An absent value reads as the empty default, so the subkey is still closed.
             result = software.GetValue(key, "").ToString();
             software.Close();
-            HKML.Close();
+            HKCU.Close();
         }
         catch (Exception)
         {
@@ -42,13 +42,13 @@ public class Reg
     {
         try
         {
-            RegistryKey HKML = Registry.CurrentUser;
+            RegistryKey HKCU = Registry.CurrentUser;
             // CreateSubKey opens the key if it already exists, so saving never fails only because
             // this is the first run.
-            RegistryKey software = HKML.CreateSubKey("SOFTWARE\\jmbbqm\\key");
+            RegistryKey software = HKCU.CreateSubKey("SOFTWARE\\jmbbqm\\key");
             software.SetValue(key, keystr);
             software.Close();
-            HKML.Close();
+            HKCU.Close();
         }
         catch (System.Security.SecurityException)
         {
